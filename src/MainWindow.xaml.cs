@@ -19,7 +19,6 @@ namespace PostcardScanStartSimple
     public partial class MainWindow : Window
     {
         public MainWindow()   {
-            Debugger.Break();
             InitializeComponent();
 
             Populate_List_Save_Folder();  
