@@ -31,13 +31,13 @@ namespace PostcardScanStartSimple
             string BinderName = txt_BinderName.Text;
             string sysd = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System));
             // The folder is built on the system drive root, for example
-            // C:\Scans\Postcards\MBPC\<binder>\. GetFiles throws if this folder does not exist
-            // yet.
+            // C:\Scans\Postcards\MBPC\<binder>\. Until Scan creates this folder, the list stays
+            // empty.
             string finalSavePath = sysd + @"Scans\Postcards\MBPC\" + BinderName + @"\";
 
             var dir = new DirectoryInfo(finalSavePath); 
             // Newest files first, so the most recent saves appear at the top of the list.
-            string[] myArray = dir.GetFiles().OrderByDescending(f => f.LastWriteTime).Select(f=>f.Name).ToArray();
+            string[] myArray = dir.Exists ? dir.GetFiles().OrderByDescending(f => f.LastWriteTime).Select(f=>f.Name).ToArray() : new string[0];
 
 
             List_Save_Folder.Items.Clear();
