@@ -165,11 +165,12 @@ namespace PostcardScanStartSimple
 
                 if (File.Exists(TempPath + @"\..\" + FileName + ".bmp")) {
                     txt_Messages.Text = "The file was saved. Prepare scanner and click scan when ready.";
-                    // The name must be digits followed by one letter. For "12f" this gives 12 and
-                    // "f", and the next name becomes "12b". A "12b" gives "13f". An empty name or
-                    // a non-numeric prefix throws here.
-                    int FileNumber = Convert.ToInt32(FileName.Substring(0, FileName.Length - 1));
-                    string FftRm = FileName.Substring(FileName.Length - 1);
+                    // A name of digits followed by one letter, such as "12f", gives 12 and "f", and
+                    // the next name becomes "12b". A "12b" gives "13f". Any other name, an empty one
+                    // too, is left as it is.
+                    int FileNumber = 0;
+                    bool Numbered = FileName.Length > 0 && int.TryParse(FileName.Substring(0, FileName.Length - 1), out FileNumber);
+                    string FftRm = Numbered ? FileName.Substring(FileName.Length - 1) : "";
 
                     if (FftRm == "f") {
                         string newfftrm = Convert.ToString(FileNumber + "b");
