@@ -93,6 +93,7 @@ namespace PostcardScanStartSimple
             // Blocks the UI thread until the scanner utility exits. Green on Save afterwards only
             // means the process ended, not that a file was written.
             myProc.WaitForExit();
+            myProc.Dispose();
 
             Button_Save.Background = Brushes.Green;
 
