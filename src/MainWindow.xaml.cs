@@ -171,16 +171,14 @@ namespace PostcardScanStartSimple
                     // too, is left as it is.
                     int FileNumber = 0;
                     bool Numbered = FileName.Length > 0 && int.TryParse(FileName.Substring(0, FileName.Length - 1), out FileNumber);
-                    string FftRm = Numbered ? FileName.Substring(FileName.Length - 1) : "";
+                    string Side = Numbered ? FileName.Substring(FileName.Length - 1) : "";
 
-                    if (FftRm == "f") {
-                        string newfftrm = Convert.ToString(FileNumber + "b");
-                        txt_FileName.Text = newfftrm;
+                    if (Side == "f") {
+                        txt_FileName.Text = FileNumber + "b";
                     }
 
-                    if (FftRm == "b") {
-                        string newfftrm = Convert.ToString((FileNumber + 1) + "f");
-                        txt_FileName.Text = newfftrm;                        
+                    if (Side == "b") {
+                        txt_FileName.Text = (FileNumber + 1) + "f";
                     }
 
                     Populate_List_Save_Folder();
