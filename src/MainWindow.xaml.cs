@@ -72,8 +72,7 @@ namespace PostcardScanStartSimple
                 txt_Messages.Text = "Created " + TempPath + " try scanning again.";
             }
 
-            string TPath = TempPath;
-            txt_PathName.Text = TPath;
+            txt_PathName.Text = TempPath;
         }
 
         private void ScanTempFile(string TempPath) {
@@ -87,8 +86,7 @@ namespace PostcardScanStartSimple
 
             Process myProc = new Process();
             myProc.StartInfo.FileName = @"C:\progra~2\GssEziSoft\CmdTwain\cmdtwain.exe";
-            string p = "/PAPER=A4 /RGB /DPI=600 /BMP \"" + TempPath + "temp.bmp\"";
-            myProc.StartInfo.Arguments = p; 
+            myProc.StartInfo.Arguments = "/PAPER=A4 /RGB /DPI=600 /BMP \"" + TempPath + "temp.bmp\"";
             myProc.Start();
             // Blocks the UI thread until the scanner utility exits. Green on Save afterwards only
             // means the process ended, not that a file was written.
@@ -101,9 +99,7 @@ namespace PostcardScanStartSimple
         
         private void PreviewTempScan(string TempPath) {
             if (File.Exists(TempPath + "temp.bmp")) {
-                ImageSource imageSource2 = BitmapFromUri(new Uri(TempPath + "temp.bmp"));
-                ScanPreview.Source = imageSource2;
-                imageSource2 = null; 
+                ScanPreview.Source = BitmapFromUri(new Uri(TempPath + "temp.bmp"));
             }
 
             else {
